@@ -19,7 +19,7 @@ namespace Atlyss_UncappedCamera
 
             [HarmonyPatch(typeof(PlayerVisual), nameof(PlayerVisual.RenderPlayerModel))]
             [HarmonyPrefix]
-            public static void cameraClosUp_prefix(PlayerVisual __instance, ref bool _isTrue)
+            public static void cameraCloseUp_prefix(PlayerVisual __instance, ref bool _isTrue)
             {
                 _isTrue = true;
             }
@@ -29,7 +29,7 @@ namespace Atlyss_UncappedCamera
             /// </summary>
             [HarmonyPatch(typeof(CameraCollision), nameof(CameraCollision.LateUpdate))]
             [HarmonyPostfix]
-            public static void cameraClosUp_postfix(CameraCollision __instance)
+            public static void cameraCloseUp_postfix(CameraCollision __instance)
             {
                 //vanilla atlyss for some reason unhides the player model
                 __instance._unhidePlayerModel = false;

@@ -36,14 +36,14 @@ namespace Atlyss_Uncapped
         {
             [HarmonyPatch(typeof(PlayerVisual), "RenderPlayerModel")]
             [HarmonyPrefix]
-            public static void cameraClosUp_prefix(PlayerVisual __instance, ref bool _isTrue)
+            public static void cameraCloseUp_prefix(PlayerVisual __instance, ref bool _isTrue)
             {
                 _isTrue = true;
             }
 
             [HarmonyPatch(typeof(CameraCollision), "LateUpdate")]
             [HarmonyPostfix]
-            public static void cameraClosUp_postfix(CameraCollision __instance)
+            public static void cameraCloseUp_postfix(CameraCollision __instance)
             {
                 FileLog.Log("The jigglePhysics postfix is running");
 
